@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class ImageGalleryPanel : GalleryPanels {
+	void OnEnable()
+    {
+		MainMenuGuiManager.OnBackToGallerySelection += FadeOutPanel;
+        ImageGalleryButtonControl.OnPressImageGalleryButton += FadeInPanel;
+    }
+    void OnDisable()
+    {
+		MainMenuGuiManager.OnBackToGallerySelection -= FadeOutPanel;
+        ImageGalleryButtonControl.OnPressImageGalleryButton -= FadeInPanel;
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class IntroSceneParticlePlaybackSpeed : MonoBehaviour {
+
+	public float speed;
+
+	void Start () {
+		gameObject.GetComponent<ParticleSystem>().playbackSpeed = speed;
+	}
+}
