@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class IntroSubtitlePanel : MonoBehaviour {
+
+	protected void StartPanelTransition () {
+		GetComponent<UIPanel>().StartTransition("Bring In Forward");
+	}
+}

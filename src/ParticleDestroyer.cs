@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ParticleDestroyer : MonoBehaviour {
+
+	void Start () {
+		Destroy(gameObject, GetComponent<ParticleSystem>().duration);
+	}
+}

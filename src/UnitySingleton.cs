@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public static class UnitySingleton<T> where T : MonoBehaviour, new() {
+
+	static T _instance;
+
+	public static T Instance {
+		get {
+			if (_instance == null) {
+				_instance = Object.FindObjectOfType<T>();
+
+				if (_instance == null)
+					_instance = new GameObject(typeof(T).Name).AddComponent<T>();
+			}
+			return _instance;
+		}
+	}
+}
