@@ -36,13 +36,12 @@ static class Program
 		return panel;
 	}
 
-	static GameObject Prefab (string name)
+	static GameObject Prefab (string name, GameObject star)
 	{
 		GameObject prefab = Make<UIButton>(name, null);
 		prefab.SetActive(false);
 		prefab.AddComponent<CompassObjectFinder>();
-		prefab.AddComponent<LevelStarControl>().starObject = Make("Star", null);
-		prefab.GetComponent<LevelStarControl>().starObject.SetActive(false);
+		prefab.AddComponent<LevelStarControl>().starObject = star;
 		Make<SpriteText>("_Number", prefab).AddComponent<LevelNumberControl>();
 		for (int i = 1; i < 4; i++)
 			Make("_StarPoint_" + i, prefab).transform.localPosition = new Vector3(i - 2, -1, 0);
@@ -117,11 +116,13 @@ static class Program
 		Panel<World_3_LevelsPanel>("World_3_LevelPanel", scene);
 		Panel<World_4_LevelsPanel>("World_4_LevelPanel", scene);
 
+		GameObject star = Make("Star", null);
+		star.SetActive(false);
 		LevelButtonCreator creator = Make<LevelButtonCreator>("LevelButtonCreator", scene).GetComponent<LevelButtonCreator>();
-		creator.world_1_LevelObject = creator.world_2_LevelObject = creator.world_3_LevelObject = creator.world_4_LevelObject = Prefab("LevelButton");
-		creator.world_1_LevelUnlockObject = creator.world_2_LevelUnlockObject = creator.world_3_LevelUnlockObject = creator.world_4_LevelUnlockObject = Prefab("LockedLevelButton");
-		creator.boss_levelObject = Prefab("BossLevelButton");
-		creator.boss_levelUnlockObject = Prefab("LockedBossLevelButton");
+		creator.world_1_LevelObject = creator.world_2_LevelObject = creator.world_3_LevelObject = creator.world_4_LevelObject = Prefab("LevelButton", star);
+		creator.world_1_LevelUnlockObject = creator.world_2_LevelUnlockObject = creator.world_3_LevelUnlockObject = creator.world_4_LevelUnlockObject = Prefab("LockedLevelButton", star);
+		creator.boss_levelObject = Prefab("BossLevelButton", star);
+		creator.boss_levelUnlockObject = Prefab("LockedBossLevelButton", star);
 
 		GameObject gallerySelection = Panel<GallerySelectionPanelControl>("GallerySelectionPanel", scene);
 		Notification(GalleryNotifications.Type.Image, Button<ImageGalleryButtonControl>("ImageGalleryButton", gallerySelection));

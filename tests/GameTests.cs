@@ -196,7 +196,7 @@ public class GameTests : SceneTest
 		Assert.Equal(new[] { 3f, 2f }, pooled.Select(p => p.transform.position.x));
 		Assert.True(pooled[0].isPlaying && pooled[1].isPlaying);
 
-		GameObject collect = Make("Collect").With<ParticleSystem>().With<BlueStoneCollectFX>().With<MedallionCollectFX>();
+		GameObject collect = Make("Collect").With<ParticleSystem>().With<BlueStoneCollectFX>();
 		collect.GetComponent<BlueStoneCollectFX>().PlayCollectFX();
 		Assert.True(collect.GetComponent<ParticleSystem>().isPlaying);
 		collect = Make("Collect").With<ParticleSystem>().With<MedallionCollectFX>();
