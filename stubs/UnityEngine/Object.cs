@@ -67,8 +67,12 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T> () where T : Object
 		{
-			GameObject found = Host._objects.Find(g => g.Active && g.GetComponent(typeof(T)) != null);
-			return found == null ? null : (T)(object)found.GetComponent(typeof(T));
+			foreach (GameObject gameObject in Host._objects) {
+				Component found = gameObject.Active ? gameObject.GetComponent(typeof(T)) : null;
+				if (found != null)
+					return (T)(object)found;
+			}
+			return null;
 		}
 	}
 
