@@ -94,7 +94,7 @@ public class TargetLock : MonoBehaviour {
 	IEnumerator BoingEffect () {
 		float _t = 0;
 
-		while (_t < _boingDuration) {
+		while (_t < 1) {
 			_t += Time.deltaTime / _boingDuration;
 
 			_meshTransform.localScale = _startScale * _animationCurve.Evaluate(_t);

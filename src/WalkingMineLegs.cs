@@ -64,13 +64,14 @@ public class WalkingMineLegs : MonoBehaviour {
 
 	void Dead () {
 		_isDead = true;
-		_isVisible = false;
 		StopCoroutine("Flapping");
 	}
 
 	void Reset () {
 		_isDead = false;
-		_isVisible = false;
 		StopCoroutine("Flapping");
+		if (_isVisible) {
+			StartCoroutine("Flapping");
+		}
 	}
 }

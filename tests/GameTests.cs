@@ -146,7 +146,7 @@ public class GameTests : SceneTest
 	[Fact]
 	public void DeathStopsTheMineLegsAndTheResetParksTheEffectsAndRestartsTheTargetLock ()
 	{
-		Make("GameManager").With<GameManager>().With<AudioSource>().With<AudioManager>();
+		GameManager manager = Make("GameManager").With<GameManager>().With<AudioSource>().With<AudioManager>().GetComponent<GameManager>();
 		Collider player = Player();
 		GameObject death = Make("Death").With<DeathTrigger>(), legs = Make("Legs"), source = Make("Fx").With<ParticleSystem>(), pool = Make("Pool");
 		legs.SetActive(false);
@@ -168,10 +168,14 @@ public class GameTests : SceneTest
 		Host.Run(0.1f);
 		Assert.NotEqual(moving, legs.transform.localEulerAngles.y);
 
+		manager.enabled = false;
 		death.SendMessage("OnTriggerEnter", player);
 		float stopped = legs.transform.localEulerAngles.y;
 		Host.Step(0.1f);
 		Assert.Equal(stopped, legs.transform.localEulerAngles.y);
+		manager.enabled = true;
+		death.SendMessage("OnTriggerEnter", player);
+		Host.Step(0.1f);
 		Assert.Equal(new Vector3(-100, -100, 0), GameObject.Find("Fx(Clone)").transform.position);
 		Assert.False(targetLock.collider.enabled);
 		Assert.False(targetLock.GetComponentInChildren<MeshRenderer>().enabled);
@@ -274,7 +278,9 @@ public class GameTests : SceneTest
 		Assert.Equal("Sound Lock", Printed());
 		Assert.InRange(audio.pitch, 0.85f, 1);
 		Assert.InRange(mesh.localEulerAngles.y, 1, 20);
-		Assert.InRange(mesh.localScale.x, 2, 2.1f);
+		Assert.InRange(mesh.localScale.x, 2.2f, 2.3f);
+		Host.Run(0.5f);
+		Assert.Equal(3, mesh.localScale.x);
 	}
 
 	[Fact]
