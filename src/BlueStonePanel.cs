@@ -15,7 +15,7 @@ public class BlueStonePanel : MonoBehaviour {
 	void Awake () {
 		_panel = GetComponent<UIPanel>();
 
-		EZTransition trans = _panel.GetTransition(3);
+		EZTransition trans = _panel.GetTransition(UIPanelManager.SHOW_MODE.DismissBack);
 		trans.AddTransitionEndDelegate(TransitionComplete);
 	}
 

@@ -11,7 +11,7 @@ public class CounterPanel : MonoBehaviour {
 
 		_panel = GetComponent<UIPanel>();
 
-		EZTransition trans = _panel.GetTransition(3);
+		EZTransition trans = _panel.GetTransition(UIPanelManager.SHOW_MODE.DismissBack);
 		trans.AddTransitionEndDelegate(TransitionComplete);
 
 	}

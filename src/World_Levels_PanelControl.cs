@@ -18,7 +18,7 @@ public class World_Levels_PanelControl : MonoBehaviour {
     void Start()
     {
 		Vector3 position = transform.position;
-        transform.position = new Vector3(position.x, 230f, position.z);
+        transform.position = new Vector3(position.x, _safePosition.y, position.z);
     }
 	
     //Fade in

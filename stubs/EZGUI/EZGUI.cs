@@ -85,8 +85,6 @@ public class UIPanel : MonoBehaviour
 	float _endTime;
 	List<GameObject> _controls = new List<GameObject>();
 
-	public EZTransition GetTransition (int index) { return _transitions[index]; }
-
 	public EZTransition GetTransition (UIPanelManager.SHOW_MODE mode) { return _transitions[(int)mode]; }
 
 	public void StartTransition (string transName)
