@@ -4,7 +4,7 @@ public class EndOfLevelFX : MonoBehaviour {
 
 	public GameObject _confetti;
 
-	GameObject[] _particleOBject;
+	GameObject[] _particleObject;
 	ParticleSystem[] _particleFX;
 
 	float _yOffsetFromPlatform = 18;
@@ -12,17 +12,17 @@ public class EndOfLevelFX : MonoBehaviour {
 	void Awake () {
 		transform.position = GameObject.Find("_EndOfLevelPlatform").transform.position + new Vector3(0, _yOffsetFromPlatform, 0);
 
-		_particleOBject = new GameObject[transform.childCount];
+		_particleObject = new GameObject[transform.childCount];
 		_particleFX = new ParticleSystem[transform.childCount];
 
 		Transform[] _childTransform = transform.GetChildsByName();
 
 		for (int i = 0; i < transform.childCount; i++) {
-			_particleOBject[i] = Instantiate(_confetti) as GameObject;
-			_particleOBject[i].transform.parent = _childTransform[i];
-			_particleOBject[i].transform.localPosition = Vector3.zero;
+			_particleObject[i] = Instantiate(_confetti) as GameObject;
+			_particleObject[i].transform.parent = _childTransform[i];
+			_particleObject[i].transform.localPosition = Vector3.zero;
 			
-			_particleFX[i] = _particleOBject[i].GetComponent<ParticleSystem>();
+			_particleFX[i] = _particleObject[i].GetComponent<ParticleSystem>();
 		}
 	}
 	
@@ -37,7 +37,7 @@ public class EndOfLevelFX : MonoBehaviour {
 	void PlayFX () {
 		for (int i = 0; i < _particleFX.Length; i++) {
 			_particleFX[i].Play();
-			_particleOBject[i].AddComponent<ParticleDestroyer>();
+			_particleObject[i].AddComponent<ParticleDestroyer>();
 		}
 	}
 }

@@ -19,11 +19,11 @@ public class FacebooktwitterLink : MonoBehaviour {
 	
 	void Start (){
 		IUIObject _button_behavior = (IUIObject)GetComponent (typeof(IUIObject));
-		_button_behavior.AddInputDelegate (OptionsButtonDelegate);
+		_button_behavior.AddInputDelegate (LinkButtonDelegate);
 	}
 
 	
-	void OptionsButtonDelegate(ref POINTER_INFO ptr)
+	void LinkButtonDelegate(ref POINTER_INFO ptr)
     {
         if (ptr.evt == POINTER_INFO.INPUT_EVENT.TAP)
         {

@@ -44,10 +44,10 @@ public class GalleryContentControl : MonoBehaviour {
 		}
 
 		IUIObject _button_behavior = (IUIObject)GetComponent (typeof(IUIObject));
-		_button_behavior.AddInputDelegate (CotentButtonDelegate);
+		_button_behavior.AddInputDelegate (ContentButtonDelegate);
 	}
 
-	void CotentButtonDelegate(ref POINTER_INFO ptr)
+	void ContentButtonDelegate(ref POINTER_INFO ptr)
     {
         if (ptr.evt == POINTER_INFO.INPUT_EVENT.TAP && !_locked)
         {	

@@ -59,11 +59,11 @@ public class GalleryNotifications : MonoBehaviour {
     }
 	void ImageGalleryActivated(){
 		PlayerPrefs.SetInt("SavedUnlockedImageItem", 0);	
-		int temp = PlayerPrefs.GetInt("SavedUnlockedAudioItem", 0);
+		int unlockedAudioItem = PlayerPrefs.GetInt("SavedUnlockedAudioItem", 0);
 
 		if(type == Type.All || type == Type.Audio){
-			if(temp > 0){
-				_text.Text = temp.ToString();	
+			if(unlockedAudioItem > 0){
+				_text.Text = unlockedAudioItem.ToString();	
 			}else{ 
 				DisableMeshes();
 			}
@@ -73,11 +73,11 @@ public class GalleryNotifications : MonoBehaviour {
     void AudioGalleryActivated()
     {
         PlayerPrefs.SetInt("SavedUnlockedAudioItem", 0);
-        int temp = PlayerPrefs.GetInt("SavedUnlockedImageItem", 0);
+        int unlockedImageItem = PlayerPrefs.GetInt("SavedUnlockedImageItem", 0);
 
 		if(type == Type.All || type == Type.Image){
-			if(temp > 0){
-			    _text.Text= temp.ToString();
+			if(unlockedImageItem > 0){
+			    _text.Text= unlockedImageItem.ToString();
 			}else{ 
                 DisableMeshes();
             }

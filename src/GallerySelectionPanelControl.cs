@@ -14,7 +14,7 @@ public class GallerySelectionPanelControl : MonoBehaviour {
 	void OnEnable()
     {
         MainMenuGuiManager.OnBackToDefault += FadeOutPanel;
-		MainMenuGuiManager.OnBackToGallerySelection += FadeInPanel2;
+		MainMenuGuiManager.OnBackToGallerySelection += FadeBackInPanel;
 		GalleryButtonControl.OnPressGalleryButton += FadeInPanel;
 		ImageGalleryButtonControl.OnPressImageGalleryButton += FadeOutPanel;
         AudioGalleryButtonControl.OnPressAudioGalleryButton += FadeOutPanel;
@@ -22,7 +22,7 @@ public class GallerySelectionPanelControl : MonoBehaviour {
     void OnDisable()
     {
         MainMenuGuiManager.OnBackToDefault -= FadeOutPanel;
-		MainMenuGuiManager.OnBackToGallerySelection -= FadeInPanel2;
+		MainMenuGuiManager.OnBackToGallerySelection -= FadeBackInPanel;
 		GalleryButtonControl.OnPressGalleryButton -= FadeInPanel;
         ImageGalleryButtonControl.OnPressImageGalleryButton -= FadeOutPanel;
         AudioGalleryButtonControl.OnPressAudioGalleryButton -= FadeOutPanel;
@@ -40,7 +40,7 @@ public class GallerySelectionPanelControl : MonoBehaviour {
         _gallerySelectionPanel.StartTransition("Bring In Forward");
     }
 	
-	void FadeInPanel2()
+	void FadeBackInPanel()
     {
         _gallerySelectionPanel.StartTransition("Dismiss Back");
     }

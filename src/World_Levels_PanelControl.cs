@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class World_Levels_PanelControl : MonoBehaviour {
 
-    private UIPanel _world_1_LevelsPanel;
+    private UIPanel _panel;
 
     private Vector3 _safePosition = new Vector3(0f, 230f, 0f);
     private Vector3 _visiblePosition = new Vector3(0f, 200f, 0f);
@@ -10,9 +10,9 @@ public class World_Levels_PanelControl : MonoBehaviour {
 	void Awake () {
 		transform.position = _safePosition;
 		
-        _world_1_LevelsPanel = GetComponent<UIPanel>();
+        _panel = GetComponent<UIPanel>();
 
-        EZTransition _trans = _world_1_LevelsPanel.GetTransition(UIPanelManager.SHOW_MODE.BringInBack);  
+        EZTransition _trans = _panel.GetTransition(UIPanelManager.SHOW_MODE.BringInBack);  
         _trans.AddTransitionEndDelegate(TransitionComplete);
     }
     void Start()
@@ -25,13 +25,13 @@ public class World_Levels_PanelControl : MonoBehaviour {
     public void FadeInPanel()
     {
 		transform.position = _visiblePosition;
-        _world_1_LevelsPanel.StartTransition("Bring In Forward");
+        _panel.StartTransition("Bring In Forward");
     }
 
     //Fade out
     public void FadeOutPanel()
     {
-        _world_1_LevelsPanel.StartTransition("Bring In Back");
+        _panel.StartTransition("Bring In Back");
     }
 
     //we need this because we cant have actual transition for this panel!
@@ -40,7 +40,7 @@ public class World_Levels_PanelControl : MonoBehaviour {
     {
         if (UnitySingleton<MainMenuGuiManager>.Instance.menuState != MainMenuGuiManager.MenuState.LevelSelection)
         {
-            _world_1_LevelsPanel.transform.position = _safePosition;
+            _panel.transform.position = _safePosition;
         }
     }
 }
