@@ -13,7 +13,7 @@ public class BlueStoneCounter : MonoBehaviour {
 	}
 
 	void Start () {
-		_text = (SpriteText)GetComponent("SpriteText");
+		_text = GetComponent<SpriteText>();
 
 		_text.Text = "0";
 	}

@@ -80,7 +80,7 @@ public class GalleryContentControl : MonoBehaviour {
     {
         char[] delimiterChars = { '_' };
         string[] splittedWords = buttonName.Split(delimiterChars);
-        string result = splittedWords[0].ToString();
+        string result = splittedWords[0];
         return result;
     }
 	

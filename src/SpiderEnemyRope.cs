@@ -21,7 +21,7 @@ public class SpiderEnemyRope : MonoBehaviour {
 			_checkDistance = transform.FindChild("_CheckDistance").GetComponent<CheckDistance>();
 		}
 
-		_lineRenderer = (transform.FindChild("_RopeStart").gameObject).GetComponent<LineRenderer>();
+		_lineRenderer = transform.FindChild("_RopeStart").GetComponent<LineRenderer>();
 		_lineRenderer.SetVertexCount(2);
 
 		_lineRenderer.SetPosition(0, _startPos);
@@ -33,7 +33,7 @@ public class SpiderEnemyRope : MonoBehaviour {
 	}
 
 	void OnDisable () {
-		_checkDistance.OnPlayerTrigger -= PlayerEnter;;
+		_checkDistance.OnPlayerTrigger -= PlayerEnter;
 	}
 
 	void PlayerEnter (bool isPlayerNear) {
